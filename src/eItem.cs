@@ -972,6 +972,30 @@ namespace Tools
         }
         #endregion
 
+		private void openBMD(object sender, EventArgs e)
+		{
+			OpenFileDialog openFileDialog = new OpenFileDialog();
+			openFileDialog.Filter = "*.bmd|*.bmd";
+			if (openFileDialog.ShowDialog() == DialogResult.OK)
+			{
+				BMDFile.Open(BMDData, openFileDialog.FileName, eProgress);
+				eFolder.Text = openFileDialog.FileName;
+				eSave.Enabled = true;
+				bSave.Enabled = true;
+				eCategory.Enabled = true;
+			}
+		}
+
+		private void saveBMD(object sender, EventArgs e)
+		{
+			SaveFileDialog saveFileDialog = new SaveFileDialog();
+			saveFileDialog.Filter = "*.bmd|*.bmd";
+			if (saveFileDialog.ShowDialog() == DialogResult.OK)
+			{
+				BMDFile.Save(BMDData, saveFileDialog.FileName);
+			}
+		}
+
 		private void eClose_Click(object sender, EventArgs e)
 		{
 			Close();

@@ -736,6 +736,29 @@ AnchorStyles.Right);
                 }
             }
         }
+        private void openBMD(object sender, EventArgs e)
+        {
+            OpenFileDialog openFileDialog = new OpenFileDialog();
+            openFileDialog.Filter = "*.bmd|*.bmd";
+            if (openFileDialog.ShowDialog() == DialogResult.OK)
+            {
+                BMDFile.Open(this.BMDData, openFileDialog.FileName, this.eProgress);
+                this.eFolder.Text = openFileDialog.FileName;
+                this.eSave.Enabled = true;
+                this.bSave.Enabled = true;
+                this.eExport.Enabled = true;
+                this.bExport.Enabled = true;
+            }
+        }
+        private void saveBMD(object sender, EventArgs e)
+        {
+            SaveFileDialog saveFileDialog = new SaveFileDialog();
+            saveFileDialog.Filter = "*.bmd|*.bmd";
+            if (saveFileDialog.ShowDialog() == DialogResult.OK)
+            {
+                BMDFile.Save(this.BMDData, saveFileDialog.FileName);
+            }
+        }
         private void eClose_Click(object sender, EventArgs e)
         {
             base.Close();
