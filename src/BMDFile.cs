@@ -90,11 +90,13 @@ namespace Tools
         }
 
         /// <summary>
-        /// Writes every row of the grid as one encoded record. All records are built before the
-        /// file is touched, so a cell that is not a number of its field's size leaves it as it was.
+        /// Writes every row of the grid, with the cell being edited committed first, as one encoded
+        /// record. All records are built before the file is touched, so a cell that is not a number
+        /// of its field's size leaves it as it was.
         /// </summary>
         public static void Save(DataGridView grid, string path)
         {
+            grid.EndEdit();
             int size = RecordSize(grid);
             byte[] data = new byte[grid.RowCount * size];
             foreach (DataGridViewRow row in grid.Rows)

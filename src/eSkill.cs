@@ -620,6 +620,7 @@ AnchorStyles.Right);
             saveFileDialog.Filter = "*.txt|*.txt";
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
+                this.BMDData.EndEdit();
                 if (File.Exists(saveFileDialog.FileName))
                 {
                     File.Delete(saveFileDialog.FileName);

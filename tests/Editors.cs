@@ -70,6 +70,14 @@ namespace Tools.Tests
             }
         }
 
+        /// <summary>Types the text into the cell's editor and leaves it uncommitted.</summary>
+        protected static void Typing(DataGridView grid, int column, int row, string text)
+        {
+            grid.CurrentCell = grid[column, row];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+        }
+
         protected static T Shown<T>(T form) where T : Form
         {
             form.Show();
@@ -137,10 +145,12 @@ namespace Tools.Tests
             {
                 Click(Item(form, "eOpen"), path, "Open");
                 Grid(form)[24, 1].Value = "123";
+                Typing(Grid(form), 2, 1, "7");
                 Click(Item(form, "eSave"), saved, "Save");
             }
             byte[] edited = Record("Axe");
             Set(edited, 60, 4, 123);
+            edited[31] = 7;
             Assert.Equal(Encode(Record("Kris"), edited), File.ReadAllBytes(saved));
         }
 
@@ -231,6 +241,7 @@ namespace Tools.Tests
             using (eSkill form = Shown(new eSkill()))
             {
                 Click(Item(form, "eOpen"), path, "Open");
+                Typing(Grid(form), 1, 301, "5");
                 Click(Item(form, "eExport"), text, "Save");
             }
             string export = File.ReadAllText(text);
@@ -238,7 +249,7 @@ namespace Tools.Tests
             Assert.DoesNotContain("\r\n2\t", export);
             int master = export.IndexOf("\r\n// Master Skill Tree\r\n//Index\t");
             Assert.InRange(master, export.IndexOf("\r\n299\t") + 1, export.IndexOf("\r\n300\t") - 1);
-            Assert.EndsWith("\r\n301\t\"S301\"\t0\t0\t0\t0\t70000\t0\t0\t0\t0\t-1\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\r\nend\r\n", export);
+            Assert.EndsWith("\r\n301\t\"S301\"\t5\t0\t0\t0\t70000\t0\t0\t0\t0\t-1\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\t0\r\nend\r\n", export);
         }
 
         [Fact]
