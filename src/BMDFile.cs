@@ -123,13 +123,7 @@ namespace Tools
                 }
                 ApplyKey(data, row.Index * size, size);
             }
-            if (File.Exists(path))
-            {
-                File.Delete(path);
-            }
-            FileStream fileStream = File.Create(path);
-            fileStream.Write(data, 0, data.Length);
-            fileStream.Dispose();
+            File.WriteAllBytes(path, data);
         }
     }
 }
