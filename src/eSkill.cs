@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using System.IO;
-using System.Runtime.InteropServices;
 
 namespace Tools
 {
@@ -764,7 +763,7 @@ AnchorStyles.Right);
         {
             base.Close();
         }
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected override void Dispose(bool disposing)
         {
             if (disposing)
             {
