@@ -97,10 +97,9 @@ namespace Tools
         /// </summary>
         private void DisposeComponents()
         {
-            System.ComponentModel.Container container = this.components;
-            if (container != null)
+            if (this.components != null)
             {
-                container.Dispose();
+                this.components.Dispose();
             }
         }
         private void InitializeComponent()
@@ -719,8 +718,7 @@ AnchorStyles.Right);
                         }
                         // Also advanced for skipped rows, so the bar reaches Maximum exactly when
                         // every row has been visited.
-                        int value = this.eProgress.Value;
-                        this.eProgress.Value = value + 1;
+                        this.eProgress.Value++;
                         num++;
                     }
                     while (num < rowCount);
