@@ -628,7 +628,7 @@ AnchorStyles.Right);
                 this.AddText(fileStream, "//Index\tName\tLevel\tDamage\tMana\tAgility\tDist\tDelay\tReq.En\tReq.Lvl\tProp1\tProp2\tUseType\tBrand\tCount\tReq.St0\tReq.St1\tReq.St2\tDW/SM\tDK/BK\tElf/ME\tMG\tDL\tSU\tRF\tRank\tGroup\tMasterP\tStamina\tSD\tDurat\t??\tReq.Agi\tIcon\tSkillType\r\n");
                 int rowCount = this.BMDData.RowCount;
                 this.eProgress.Maximum = rowCount;
-                int num = 0;
+                int row = 0;
                 if (0 < rowCount)
                 {
                     do
@@ -636,7 +636,7 @@ AnchorStyles.Right);
                         // Row 300 starts the second section, and the header is repeated so that
                         // block is labelled too. Inserting or removing rows above it shifts which
                         // skills fall into that section.
-                        if (num == 300)
+                        if (row == 300)
                         {
                             this.AddText(fileStream, "\r\n// Master Skill Tree\r\n");
                             this.AddText(fileStream, "//Index\tName\tLevel\tDamage\tMana\tAgility\tDist\tDelay\tReq.En\tReq.Lvl\tProp1\tProp2\tUseType\tBrand\tCount\tReq.St0\tReq.St1\tReq.St2\tDW/SM\tDK/BK\tElf/ME\tMG\tDL\tSU\tRF\tRank\tGroup\tMasterP\tStamina\tSD\tDurat\t??\tReq.Agi\tIcon\tSkillType\r\n");
@@ -644,7 +644,7 @@ AnchorStyles.Right);
                         // Rows with an empty name are skipped, but the index is still the row
                         // number, so later skills keep their position and the output can have
                         // gaps. For example, rows 0, 1 and 3 are written when row 2 is blank.
-                        if (this.BMDData[0, num].Value.ToString() != "")
+                        if (this.BMDData[0, row].Value.ToString() != "")
                         {
                             // One zero field with its trailing tab, used seven times in a row
                             // below.
@@ -655,53 +655,53 @@ AnchorStyles.Right);
                             // Grid columns 25 to 27 are never exported.
                             this.AddText(fileStream, string.Concat(new string[]
 							{
-								Convert.ToString(num),
+								Convert.ToString(row),
 								"\t\"",
-								this.BMDData[0, num].Value.ToString(),
+								this.BMDData[0, row].Value.ToString(),
 								"\"\t",
-								this.BMDData[1, num].Value.ToString(),
+								this.BMDData[1, row].Value.ToString(),
 								"\t",
-								this.BMDData[2, num].Value.ToString(),
+								this.BMDData[2, row].Value.ToString(),
 								"\t",
-								this.BMDData[3, num].Value.ToString(),
+								this.BMDData[3, row].Value.ToString(),
 								"\t",
-								this.BMDData[4, num].Value.ToString(),
+								this.BMDData[4, row].Value.ToString(),
 								"\t",
-								this.BMDData[5, num].Value.ToString(),
+								this.BMDData[5, row].Value.ToString(),
 								"\t",
-								this.BMDData[6, num].Value.ToString(),
+								this.BMDData[6, row].Value.ToString(),
 								"\t",
-								this.BMDData[7, num].Value.ToString(),
+								this.BMDData[7, row].Value.ToString(),
 								"\t",
-								this.BMDData[8, num].Value.ToString(),
+								this.BMDData[8, row].Value.ToString(),
 								"\t",
-								this.BMDData[9, num].Value.ToString(),
+								this.BMDData[9, row].Value.ToString(),
 								"\t-1\t",
-								this.BMDData[10, num].Value.ToString(),
+								this.BMDData[10, row].Value.ToString(),
 								"\t",
-								this.BMDData[11, num].Value.ToString(),
+								this.BMDData[11, row].Value.ToString(),
 								"\t0\t",
-								this.BMDData[12, num].Value.ToString(),
+								this.BMDData[12, row].Value.ToString(),
 								"\t",
-								this.BMDData[13, num].Value.ToString(),
+								this.BMDData[13, row].Value.ToString(),
 								"\t",
-								this.BMDData[14, num].Value.ToString(),
+								this.BMDData[14, row].Value.ToString(),
 								"\t",
-								this.BMDData[15, num].Value.ToString(),
+								this.BMDData[15, row].Value.ToString(),
 								"\t",
-								this.BMDData[16, num].Value.ToString(),
+								this.BMDData[16, row].Value.ToString(),
 								"\t",
-								this.BMDData[17, num].Value.ToString(),
+								this.BMDData[17, row].Value.ToString(),
 								"\t",
-								this.BMDData[18, num].Value.ToString(),
+								this.BMDData[18, row].Value.ToString(),
 								"\t",
-								this.BMDData[19, num].Value.ToString(),
+								this.BMDData[19, row].Value.ToString(),
 								"\t",
-								this.BMDData[20, num].Value.ToString(),
+								this.BMDData[20, row].Value.ToString(),
 								"\t",
-								this.BMDData[21, num].Value.ToString(),
+								this.BMDData[21, row].Value.ToString(),
 								"\t",
-								this.BMDData[22, num].Value.ToString(),
+								this.BMDData[22, row].Value.ToString(),
 								"\t",
 								text,
 								text,
@@ -710,18 +710,18 @@ AnchorStyles.Right);
 								text,
 								text,
 								text,
-								this.BMDData[23, num].Value.ToString(),
+								this.BMDData[23, row].Value.ToString(),
 								"\t",
-								this.BMDData[24, num].Value.ToString(),
+								this.BMDData[24, row].Value.ToString(),
 								"\r\n"
 							}));
                         }
                         // Also advanced for skipped rows, so the bar reaches Maximum exactly when
                         // every row has been visited.
                         this.eProgress.Value++;
-                        num++;
+                        row++;
                     }
-                    while (num < rowCount);
+                    while (row < rowCount);
                 }
                 // Written even when there are no rows, so an empty grid yields only the headers
                 // and this line.
