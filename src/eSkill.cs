@@ -44,7 +44,7 @@ namespace Tools
         private ToolStripButton bExport;
         private ToolStripMenuItem eExport;
         private ToolStripSeparator toolStripSeparator8;
-        private DataGridViewTextBoxColumn iName;
+        private DataGridViewTextBoxColumn sName;
         private DataGridViewTextBoxColumn sLevel;
         private DataGridViewTextBoxColumn sDamage;
         private DataGridViewTextBoxColumn sReqMana;
@@ -107,7 +107,7 @@ namespace Tools
             DataGridViewCellStyle dataGridViewCellStyle = new DataGridViewCellStyle();
             ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(eSkill));
             this.BMDData = new DataGridView();
-            this.iName = new DataGridViewTextBoxColumn();
+            this.sName = new DataGridViewTextBoxColumn();
             this.sLevel = new DataGridViewTextBoxColumn();
             this.sDamage = new DataGridViewTextBoxColumn();
             this.sReqMana = new DataGridViewTextBoxColumn();
@@ -191,7 +191,7 @@ System.Drawing.GraphicsUnit.Point, 0);
             this.BMDData.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             this.BMDData.Columns.AddRange(new DataGridViewColumn[]
 			{
-				this.iName,
+				this.sName,
 				this.sLevel,
 				this.sDamage,
 				this.sReqMana,
@@ -231,12 +231,12 @@ System.Drawing.GraphicsUnit.Point, 0);
             this.BMDData.ShowRowErrors = false;
             this.BMDData.Size = new System.Drawing.Size(484, 310);
             this.BMDData.TabIndex = 9;
-            this.iName.HeaderText = "Name";
-            this.iName.MaxInputLength = 32;
-            this.iName.MinimumWidth = 200;
-            this.iName.Name = "iName";
-            this.iName.SortMode = DataGridViewColumnSortMode.NotSortable;
-            this.iName.Width = 200;
+            this.sName.HeaderText = "Name";
+            this.sName.MaxInputLength = 32;
+            this.sName.MinimumWidth = 200;
+            this.sName.Name = "sName";
+            this.sName.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.sName.Width = 200;
             this.sLevel.AutoSizeMode = DataGridViewAutoSizeColumnMode.ColumnHeader;
             this.sLevel.HeaderText = "Level";
             this.sLevel.MaxInputLength = 5;
